@@ -13,6 +13,7 @@ public class Tests
         var output = new StringWriter { NewLine = "\n" };
         Host.Run(new[] { "csv", "path=" + path }, output);
         Assert.Equal("id,name\n1,a\n2,b\n", output.ToString());
+        File.Delete(path);
     }
 
     [Fact]
