@@ -3,8 +3,7 @@ using System;
 namespace Sellevia.DataIntegrity.GenericDataSource
 {
     /// <summary>
-    /// Applies only to classes; the attribute is not inherited-restricted here, and a class may
-    /// carry it at most once by default.
+    /// Names a reader class, so that a host finds it by that name; classes only, once each.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class DataSourceReaderAttribute : Attribute
